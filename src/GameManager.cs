@@ -1,0 +1,7 @@
+using UnityEngine;
+
+[System.Serializable]
+public class GameManager : MonoBehaviour
+{
+	public static string GameType;
+}
