@@ -29,10 +29,10 @@ public class RaceTimer : MonoBehaviour
 			int timecountInMinutes = (int)(Mathf.Floor(timecount/60));
 			int timecountInSeconds = (int)(timecount%60);
 			// Tenths of a second, not milliseconds: 75.37 seconds gives 01:15:03.
-			int timecountInMSeconds = (int)(timecount*10%10);
+			int timecountInTenths = (int)(timecount*10%10);
 			// Whole milliseconds saved as best time, so 75.37 seconds stores 75370.
 			TimeMiliSec = (int)(timecount*1000);
-			timeCounter = string.Format("{0:00}:{1:00}:{2:00}",timecountInMinutes,timecountInSeconds,timecountInMSeconds);
+			timeCounter = string.Format("{0:00}:{1:00}:{2:00}",timecountInMinutes,timecountInSeconds,timecountInTenths);
 			myTimerLabel.text = timeCounter;
 		}
 	}
